@@ -44,6 +44,21 @@ namespace Hangman_Game
         private Timer timer;
         private Button replayButton;
 
+        public GamePage()
+        {
+            InitializeComponent();
+            letters = new string[26];
+            for (int i = 0; i < letters.Length; i++)
+            {
+                letters[i] = ((char)('A' + i)).ToString();
+            }
+            lives = 6;
+            time = 90;
+            path = "highScores.txt";
+            // One slot for each letter of the word and one for each wrong letter.
+            guessedLetters = new string[GameInformationPage.selectedWord.Length + letters.Length];
+        }
+
         private void guessWord()
         {
             if (wordInput.Text == "")
@@ -57,7 +72,7 @@ namespace Hangman_Game
             {
                 MessageBox.Show("Congrats, you win with " + score + " points!");
                 endGame();
-                File.AppendAllText(path, "Player name: " + GameInformationPage.playerName + ", Score: " + score.ToString(), Encoding.UTF8);
+                File.AppendAllText(path, GameInformationPage.playerName + "#" + score.ToString() + Environment.NewLine, Encoding.UTF8);
                 return;
             }
 
@@ -129,8 +144,7 @@ namespace Hangman_Game
                     revealLetter(i);
                     found = true;
                     score += 10;
-                    // One entry is stored per matching position, not per guess. guessedLetters
-                    // therefore needs at least as many slots as the word has letters.
+                    // One entry is stored per matching position, and one per wrong letter below.
                     guessedLetters[count] = textInput.Text;
                     count++;
                     // Each matching position adds 10, so a repeated letter scores once per
@@ -140,13 +154,15 @@ namespace Hangman_Game
                     {
                         MessageBox.Show("Congrats, you win with " + score + " points!");
                         endGame();
-                        File.AppendAllText(path, "Player name: " + GameInformationPage.playerName + ", Score: " + score.ToString(), Encoding.UTF8);
+                        File.AppendAllText(path, GameInformationPage.playerName + "#" + score.ToString() + Environment.NewLine, Encoding.UTF8);
                     }
                 }
             }
 
             if (!found)
             {
+                guessedLetters[count] = textInput.Text;
+                count++;
                 lives--;
                 livesLabel.Text = lives.ToString();
                 if (lives == 0)

@@ -56,11 +56,12 @@ namespace Hangman_Game
             highScoresList.GridLines = true;
 
             //Adds the columns to the ListView
-            highScoresList.Columns.Add("Username", 220);
             highScoresList.Columns.Add("Score", 220);
+            highScoresList.Columns.Add("Username", 220);
 
-            //Imports the scores from the .txt file
-            tempArray = File.ReadAllLines(highScoresFile);
+            //Imports the scores from the .txt file, ordered by score (field 1) as a number,
+            //highest first
+            tempArray = File.ReadAllLines(highScoresFile).OrderByDescending(line => int.Parse(line.Split('#')[1])).ToArray();
 
             //Goes through the scores, splits the username and score by the '#' mark
             //Then adds it to ListView
@@ -72,10 +73,6 @@ namespace Hangman_Game
                 highScoresList.Items.Add(highScoreItems[1]);
                 highScoresList.Items[i].SubItems.Add(highScoreItems[0]);
             }
-
-            // Sorting compares only the main item text, which comes from field 1, as strings, so
-            // "9" ranks above "10".
-            highScoresList.Sorting = SortOrder.Descending;
    
         }
     }
