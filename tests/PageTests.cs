@@ -17,9 +17,11 @@ namespace Hangman_Game.Tests
     /// </summary>
     public class PageTests : IDisposable
     {
+        readonly string folder;
+
         public PageTests()
         {
-            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             Directory.CreateDirectory(folder);
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "highScores.txt"), Path.Combine(folder, "highScores.txt"));
             Directory.SetCurrentDirectory(folder);
@@ -31,6 +33,8 @@ namespace Hangman_Game.Tests
             {
                 form.Dispose();
             }
+            Directory.SetCurrentDirectory(Path.GetTempPath());
+            Directory.Delete(folder, true);
         }
 
         static T Field<T>(object page, string name)
