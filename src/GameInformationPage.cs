@@ -36,7 +36,7 @@ namespace Hangman_Game
             selectedWord = words[random.Next(words.Length)];
             GamePage gamePage = new GamePage();
             gamePage.Show();
-            this.Hide();
+            this.Close();
         }
 
         private void InitializeComponent()

@@ -231,12 +231,12 @@ namespace Hangman_Game
 
         private void replayButton_Click(object sender, EventArgs e)
         {
-            // The timer is stopped before hiding the form, because a hidden form's timer would
-            // keep ticking.
+            // The timer is stopped before closing the form, so it cannot tick once the menu is
+            // back.
             timer.Stop();
             WelcomePage welcomePage = new WelcomePage();
             welcomePage.Show();
-            this.Hide();
+            this.Close();
         }
 
         private void timer_Tick(object sender, EventArgs e)
