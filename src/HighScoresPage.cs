@@ -9,7 +9,7 @@ namespace Hangman_Game
     {
         string highScoresFile = "highScores.txt";
         string[] highScoreItems;
-        string[] tempArray;
+        string[] scoreLines;
         public HighScoresPage()
         {
             InitializeComponent();
@@ -61,15 +61,15 @@ namespace Hangman_Game
 
             //Imports the scores from the .txt file, ordered by score (field 1) as a number,
             //highest first
-            tempArray = File.ReadAllLines(highScoresFile).OrderByDescending(line => int.Parse(line.Split('#')[1])).ToArray();
+            scoreLines = File.ReadAllLines(highScoresFile).OrderByDescending(line => int.Parse(line.Split('#')[1])).ToArray();
 
             //Goes through the scores, splits the username and score by the '#' mark
             //Then adds it to ListView
-            for (int i = 0; i < tempArray.Length; i++)
+            for (int i = 0; i < scoreLines.Length; i++)
             {
                 // Each line is split on '#'; field 1 becomes the row's main text and field 0 its
                 // second column, so a line with no '#' throws here.
-                highScoreItems = tempArray[i].Split('#');
+                highScoreItems = scoreLines[i].Split('#');
                 highScoresList.Items.Add(highScoreItems[1]);
                 highScoresList.Items[i].SubItems.Add(highScoreItems[0]);
             }
