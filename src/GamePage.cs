@@ -16,7 +16,7 @@ namespace Hangman_Game
     public class GamePage : Form
     {
         string[] letters;
-        string path;
+        string highScoresFile;
         string[] guessedLetters;
         int count = 0;
         Label[] labels;
@@ -54,7 +54,7 @@ namespace Hangman_Game
             }
             lives = 6;
             time = 90;
-            path = "highScores.txt";
+            highScoresFile = "highScores.txt";
             // One slot for each letter of the word and one for each wrong letter.
             guessedLetters = new string[GameInformationPage.selectedWord.Length + letters.Length];
         }
@@ -72,7 +72,7 @@ namespace Hangman_Game
             {
                 MessageBox.Show("Congrats, you win with " + score + " points!");
                 endGame();
-                File.AppendAllText(path, GameInformationPage.playerName + "#" + score.ToString() + Environment.NewLine, Encoding.UTF8);
+                File.AppendAllText(highScoresFile, GameInformationPage.playerName + "#" + score.ToString() + Environment.NewLine, Encoding.UTF8);
                 return;
             }
 
@@ -154,7 +154,7 @@ namespace Hangman_Game
                     {
                         MessageBox.Show("Congrats, you win with " + score + " points!");
                         endGame();
-                        File.AppendAllText(path, GameInformationPage.playerName + "#" + score.ToString() + Environment.NewLine, Encoding.UTF8);
+                        File.AppendAllText(highScoresFile, GameInformationPage.playerName + "#" + score.ToString() + Environment.NewLine, Encoding.UTF8);
                     }
                 }
             }
