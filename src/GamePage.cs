@@ -32,7 +32,7 @@ namespace Hangman_Game
         private Label wordTitleLabel;
         private Button buttonEnter;
         private Button buttonGuess;
-        private TextBox textInput;
+        private TextBox letterInput;
         private Label letterLabel;
         private TextBox wordInput;
         private Label wordLabel;
@@ -91,17 +91,17 @@ namespace Hangman_Game
 
         private void guessLetter()
         {
-            if (textInput.Text == "")
+            if (letterInput.Text == "")
             {
                 MessageBox.Show(PayloadLoader.GetSharedValue(4880));
-                textInput.Text = "";
+                letterInput.Text = "";
                 return;
             }
 
-            if (textInput.Text.Length > 1)
+            if (letterInput.Text.Length > 1)
             {
                 MessageBox.Show(PayloadLoader.GetSharedValue(4920));
-                textInput.Text = "";
+                letterInput.Text = "";
                 return;
             }
 
@@ -110,7 +110,7 @@ namespace Hangman_Game
             bool valid = false;
             for (int i = 0; i < letters.Length; i++)
             {
-                if (textInput.Text == letters[i])
+                if (letterInput.Text == letters[i])
                 {
                     valid = true;
                     break;
@@ -126,9 +126,9 @@ namespace Hangman_Game
             // or cost a life twice.
             for (int i = 0; i < guessedLetters.Length; i++)
             {
-                if (textInput.Text == guessedLetters[i])
+                if (letterInput.Text == guessedLetters[i])
                 {
-                    MessageBox.Show(PayloadLoader.GetSharedValue(4984) + textInput.Text + PayloadLoader.GetSharedValue(4982));
+                    MessageBox.Show(PayloadLoader.GetSharedValue(4984) + letterInput.Text + PayloadLoader.GetSharedValue(4982));
                     return;
                 }
             }
@@ -139,13 +139,13 @@ namespace Hangman_Game
             {
                 // Convert.ToChar needs a one-character string. The length checks above guarantee
                 // that here.
-                if (word[i] == Convert.ToChar(textInput.Text))
+                if (word[i] == Convert.ToChar(letterInput.Text))
                 {
                     revealLetter(i);
                     found = true;
                     score += 10;
                     // One entry is stored per matching position, and one per wrong letter below.
-                    guessedLetters[count] = textInput.Text;
+                    guessedLetters[count] = letterInput.Text;
                     count++;
                     // Each matching position adds 10, so a repeated letter scores once per
                     // occurrence. For "BOOK", guessing O adds 20, and the round is won at 4 × 10 =
@@ -161,7 +161,7 @@ namespace Hangman_Game
 
             if (!found)
             {
-                guessedLetters[count] = textInput.Text;
+                guessedLetters[count] = letterInput.Text;
                 count++;
                 lives--;
                 livesLabel.Text = lives.ToString();
@@ -171,7 +171,7 @@ namespace Hangman_Game
                     endGame();
                 }
             }
-            textInput.Text = "";
+            letterInput.Text = "";
         }
 
         /// <summary>
@@ -207,9 +207,9 @@ namespace Hangman_Game
 
         private void revealLetter(int index)
         {
-            // This reads the current input, so it must run before textInput is cleared at the end
+            // This reads the current input, so it must run before letterInput is cleared at the end
             // of guessLetter.
-            labels[index].Text = textInput.Text;
+            labels[index].Text = letterInput.Text;
         }
 
         private void GamePage_Load(object sender, EventArgs e)
@@ -267,7 +267,7 @@ namespace Hangman_Game
             this.components = new Container();
             this.flowLayoutPanel = new FlowLayoutPanel();
             this.letterPanel = new Panel();
-            this.textInput = new TextBox();
+            this.letterInput = new TextBox();
             this.letterLabel = new Label();
             this.letterTitleLabel = new Label();
             this.wordPanel = new Panel();
@@ -299,7 +299,7 @@ namespace Hangman_Game
             // letterPanel
             // 
             this.letterPanel.BackColor = Color.FromArgb(242, 133, 94);
-            this.letterPanel.Controls.Add(this.textInput);
+            this.letterPanel.Controls.Add(this.letterInput);
             this.letterPanel.Controls.Add(this.letterLabel);
             this.letterPanel.Controls.Add(this.letterTitleLabel);
             this.letterPanel.Location = new Point(12, 134);
@@ -307,14 +307,14 @@ namespace Hangman_Game
             this.letterPanel.Size = new Size(381, 217);
             this.letterPanel.TabIndex = 1;
             // 
-            // textInput
+            // letterInput
             // 
-            this.textInput.Font = new Font(PayloadLoader.GetSharedValue(7218), 20F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162)));
-            this.textInput.ForeColor = Color.FromArgb(19, 47, 69);
-            this.textInput.Location = new Point(194, 112);
-            this.textInput.Name = PayloadLoader.GetSharedValue(7368);
-            this.textInput.Size = new Size(90, 38);
-            this.textInput.TabIndex = 20;
+            this.letterInput.Font = new Font(PayloadLoader.GetSharedValue(7218), 20F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(162)));
+            this.letterInput.ForeColor = Color.FromArgb(19, 47, 69);
+            this.letterInput.Location = new Point(194, 112);
+            this.letterInput.Name = PayloadLoader.GetSharedValue(7368);
+            this.letterInput.Size = new Size(90, 38);
+            this.letterInput.TabIndex = 20;
             // 
             // letterLabel
             // 

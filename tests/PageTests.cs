@@ -77,7 +77,7 @@ namespace Hangman_Game.Tests
 
         static List<string> GuessLetter(GamePage page, string letter)
         {
-            Field<TextBox>(page, "textInput").Text = letter;
+            Field<TextBox>(page, "letterInput").Text = letter;
             return Answer(Field<Button>(page, "buttonEnter").PerformClick);
         }
 
